@@ -3,6 +3,7 @@ namespace MPLATFORMLib
  using System;
  using System.Runtime.CompilerServices;
  using System.Runtime.InteropServices;
+ using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>Interface IMFFrameGPU </summary>
     [Guid("4F377264-473F-4AD5-A5C2-428FE0C8E03E")]
