@@ -21,6 +21,7 @@ namespace MPLATFORMLib.StandIn
                 .GetValue(null);
             callbacks[typeof(MFSinkReaderClass)] = Creator(() => new SinkReader());
             callbacks[typeof(MFSinkReaderExClass)] = Creator(() => new SinkReader());
+            callbacks[typeof(MDelayClass)] = Creator(() => new Delay());
         }
 
         static ObjectCreationDelegate Creator(Func<object> create) =>

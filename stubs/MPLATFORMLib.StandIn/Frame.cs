@@ -53,6 +53,52 @@ namespace MPLATFORMLib.StandIn
             return frame;
         }
 
+        internal static Frame Read(BinaryReader reader)
+        {
+            var props = new M_AV_PROPS
+            {
+                vidProps = new M_VID_PROPS
+                {
+                    fccType = (eMFCC)reader.ReadInt32(),
+                    nWidth = reader.ReadInt32(),
+                    nHeight = reader.ReadInt32(),
+                    nRowBytes = reader.ReadInt32(),
+                    dblRate = reader.ReadDouble()
+                },
+                audProps = new M_AUD_PROPS { nChannels = reader.ReadInt32(), nSamplesPerSec = reader.ReadInt32(), nBitsPerSample = reader.ReadInt32() }
+            };
+            var time = new M_TIME { rtStartTime = reader.ReadInt64(), rtEndTime = reader.ReadInt64(), eFFlags = (eMFrameFlags)reader.ReadInt32() };
+            var frame = new Frame(props, reader.ReadBytes(reader.ReadInt32())) { time = time };
+            for (int count = reader.ReadInt32(); count > 0; count--)
+                frame.strings.Set(reader.ReadString(), reader.ReadString());
+            return frame;
+        }
+
+        internal void Write(BinaryWriter writer)
+        {
+            writer.Write((int)avProps.vidProps.fccType);
+            writer.Write(avProps.vidProps.nWidth);
+            writer.Write(avProps.vidProps.nHeight);
+            writer.Write(avProps.vidProps.nRowBytes);
+            writer.Write(avProps.vidProps.dblRate);
+            writer.Write(avProps.audProps.nChannels);
+            writer.Write(avProps.audProps.nSamplesPerSec);
+            writer.Write(avProps.audProps.nBitsPerSample);
+            writer.Write(time.rtStartTime);
+            writer.Write(time.rtEndTime);
+            writer.Write((int)time.eFFlags);
+            writer.Write(video.Length);
+            writer.Write(video);
+            writer.Write(strings.Count);
+            for (int i = 0; i < strings.Count; i++)
+            {
+                writer.Write(strings[i].Key);
+                writer.Write(strings[i].Value);
+            }
+        }
+
+        internal double Seconds => time.rtStartTime / 1e7;
+
         internal Frame Resized(int width, int height)
         {
             int fromWidth = avProps.vidProps.nWidth, fromHeight = avProps.vidProps.nHeight;
