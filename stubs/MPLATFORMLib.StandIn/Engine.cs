@@ -22,6 +22,9 @@ namespace MPLATFORMLib.StandIn
             callbacks[typeof(MFSinkReaderClass)] = Creator(() => new SinkReader());
             callbacks[typeof(MFSinkReaderExClass)] = Creator(() => new SinkReader());
             callbacks[typeof(MDelayClass)] = Creator(() => new Delay());
+            callbacks[typeof(MFObjectASIOClass)] = Creator(() => new AsioDevice());
+            callbacks[typeof(MFOverlayHTMLClass)] = Creator(() => new HtmlOverlay());
+            callbacks[typeof(MFShaderClass)] = Creator(() => new Shader());
         }
 
         static ObjectCreationDelegate Creator(Func<object> create) =>
