@@ -34,7 +34,8 @@ namespace MPLATFORMLib.StandIn
 
         ~Frame()
         {
-            pin.Free();
+            if (pin.IsAllocated)
+                pin.Free();
         }
 
         internal static Frame Copy(IMFFrame source)
