@@ -73,13 +73,15 @@ namespace MPLATFORMLib.StandIn
 
         int NumberAt(double seconds) => (int)Math.Floor(seconds * Rate + 1e-6);
 
-        Frame FrameAt(int number)
+        Frame Stored(int number)
         {
             if (number < 0 || number >= Frames.Count)
                 throw new ArgumentOutOfRangeException(nameof(number), number, name + " has " + Frames.Count + " frames");
-            return Frames[number].Resized(0, 0);
+            return Frames[number];
         }
 
-        Frame Converted(int number, M_AV_PROPS props) => FrameAt(number).Resized(props.vidProps.nWidth, props.vidProps.nHeight);
+        Frame FrameAt(int number) => Stored(number).Resized(0, 0);
+
+        Frame Converted(int number, M_AV_PROPS props) => Stored(number).Resized(props.vidProps.nWidth, props.vidProps.nHeight);
     }
 }
