@@ -85,7 +85,7 @@ namespace MPLATFORMLib.StandIn
         public void DelayExportBufferByTime(string _bsFilePath, string _bsPropsList, double _dblBufferTimeSec, double _dblDurationSec, out IMFAsyncOperation _ppAsyncOp)
         {
             CheckInBuffer(_dblBufferTimeSec);
-            Write(_bsFilePath, FileMode.Create, kept.Where(f => f.Seconds >= _dblBufferTimeSec && f.Seconds < _dblBufferTimeSec + _dblDurationSec));
+            Write(_bsFilePath, FileMode.Create, kept.Where(f => f.Seconds >= _dblBufferTimeSec && f.Seconds < _dblBufferTimeSec + _dblDurationSec - 1e-6));
             _ppAsyncOp = new Export(_bsFilePath);
             exports.Add(_ppAsyncOp);
         }

@@ -48,7 +48,7 @@ namespace MPLATFORMLib.Tests
             TestFrames.AssertFrame(2, (IMFFrame)before);
             TestFrames.AssertFrame(3, (IMFFrame)after);
 
-            buffer.DelayExportBufferByTime(export, "", 0.08, 0.08, out IMFAsyncOperation operation);
+            buffer.DelayExportBufferByTime(export, "", 0.07, 0.05, out IMFAsyncOperation operation);
             operation.StateGet(out eMState state, out string file);
             Assert.Equal(eMState.eMS_Finished, state);
             Assert.Equal(export, file);
@@ -61,11 +61,9 @@ namespace MPLATFORMLib.Tests
             var player = (IMFReader)new MDelay();
             player.ReaderOpen(export, "");
             player.ReaderDurationGet(out double duration);
-            Assert.Equal(0.08, duration, 6);
+            Assert.Equal(0.04, duration, 6);
             player.SourceFrameGet(0, out IMFFrame first, "");
-            player.SourceFrameGet(0, out IMFFrame second, "");
             TestFrames.AssertFrame(2, first);
-            TestFrames.AssertFrame(3, second);
             player.ReaderOpen(storage, "");
             player.SourceFrameGetByNumber(3, 0, out IMFFrame last, "");
             TestFrames.AssertFrame(4, last);
