@@ -71,7 +71,7 @@ namespace MPLATFORMLib.StandIn
             }
         }
 
-        int NumberAt(double seconds) => (int)Math.Floor(seconds * Rate + 1e-6);
+        int NumberAt(double seconds) => (int)Math.Floor((seconds + 1e-6) * Rate);
 
         Frame Stored(int number)
         {

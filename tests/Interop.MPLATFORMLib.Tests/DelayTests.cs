@@ -71,6 +71,25 @@ namespace MPLATFORMLib.Tests
         }
 
         [Fact]
+        public void ATimeSummedToAKeptFramesTimeFindsThatFrame()
+        {
+            string export = Path.Combine(folder, "export.mdb");
+            var buffer = (IMFDelay)BufferedDelay(Path.Combine(folder, "delay.mdb"));
+            buffer.DelayFrameGetByTime(0.06 - 0.02, 0, out object first, "");
+            buffer.DelayFrameGetByTime(0.12 - 0.04, 0, out object before, "");
+            buffer.DelayFrameGetByTime(0.1 + 0.02, 1, out object after, "");
+            TestFrames.AssertFrame(1, (IMFFrame)first);
+            TestFrames.AssertFrame(2, (IMFFrame)before);
+            TestFrames.AssertFrame(3, (IMFFrame)after);
+
+            buffer.DelayExportBufferByTime(export, "", 0.1 + 0.02, 0.04, out IMFAsyncOperation operation);
+            var player = (IMFReader)new MDelay();
+            player.ReaderOpen(export, "");
+            player.SourceFrameGet(0, out IMFFrame exported, "");
+            TestFrames.AssertFrame(3, exported);
+        }
+
+        [Fact]
         public void ATimeOutsideTheBufferFails()
         {
             var buffer = (IMFDelay)BufferedDelay(Path.Combine(folder, "delay.mdb"));

@@ -58,6 +58,21 @@ namespace MPLATFORMLib.Tests
         }
 
         [Fact]
+        public void AFrameIsFoundByTheTimeItCarries()
+        {
+            var props = TestFrames.Props();
+            props.vidProps.dblRate = 30;
+            for (int n = 0; n < 3; n++)
+                Engine.Publish("30 fps", new Frame(props, TestFrames.Pixels(n)));
+            MFSinkReader reader = new MFSinkReader();
+            reader.ReaderOpen("30 fps", "");
+            reader.SourceFrameGetByNumber(2, 0, out IMFFrame frame, "");
+            frame.MFTimeGet(out M_TIME time);
+            reader.SourceFrameGetByTime(time.rtStartTime / 1e7, 0, out IMFFrame byTime, "");
+            Assert.Equal(TestFrames.Pixels(2), TestFrames.PixelsOf(byTime));
+        }
+
+        [Fact]
         public void ExtendedReaderReadsTheSameFrames()
         {
             string sender = TestFrames.Publish(2);
