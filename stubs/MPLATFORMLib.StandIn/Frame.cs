@@ -200,6 +200,8 @@ namespace MPLATFORMLib.StandIn
         public void MFCut(int _nField, ref tagRECT _pRect, out IMFFrame _ppFrameRes)
         {
             int left = _pRect.left, top = _pRect.top;
+            if (left < 0 || top < 0 || _pRect.right > avProps.vidProps.nWidth || _pRect.bottom > avProps.vidProps.nHeight)
+                throw new ArgumentOutOfRangeException(nameof(_pRect), "the rect is not inside the frame");
             _ppFrameRes = Derive(_pRect.right - left, _pRect.bottom - top, (x, y) => (left + x, top + y));
         }
 

@@ -68,6 +68,8 @@ namespace MPLATFORMLib.Tests
             var rect = new tagRECT { left = 1, top = 0, right = 3, bottom = 2 };
             frame.MFCut(0, ref rect, out IMFFrame cut);
             Assert.Equal(new[] { pixels[1], pixels[2], pixels[5], pixels[6] }, TestFrames.PixelsOf(cut));
+            var wide = new tagRECT { left = 2, top = 0, right = 6, bottom = 1 };
+            Assert.Throws<ArgumentOutOfRangeException>(() => frame.MFCut(0, ref wide, out IMFFrame outside));
 
             frame.MFResize(eMFCC.eMFCC_ARGB32, 8, 1, 0, out IMFFrame resized, "", "");
             resized.MFAVPropsGet(out M_AV_PROPS props, out int samples);
