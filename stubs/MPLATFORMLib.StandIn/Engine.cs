@@ -40,8 +40,8 @@ namespace MPLATFORMLib.StandIn
             }
             frame.MFAVPropsGet(out M_AV_PROPS props, out int audioSamples);
             frame.MFTimeGet(out M_TIME time);
-            time.rtStartTime = (long)(frames.Count * 10000000L / props.vidProps.dblRate);
-            time.rtEndTime = (long)((frames.Count + 1) * 10000000L / props.vidProps.dblRate);
+            time.rtStartTime = (long)(frames.Count * TimeSpan.TicksPerSecond / props.vidProps.dblRate);
+            time.rtEndTime = (long)((frames.Count + 1) * TimeSpan.TicksPerSecond / props.vidProps.dblRate);
             frame.MFTimeSet(ref time);
             frames.Add(Frame.Copy(frame));
         }
