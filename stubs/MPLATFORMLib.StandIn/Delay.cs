@@ -77,15 +77,15 @@ namespace MPLATFORMLib.StandIn
         {
             CheckInBuffer(_dblBufferTimeSec);
             var frame = _bReverseDirection != 0
-                ? kept.First(f => f.Seconds >= _dblBufferTimeSec - 1e-6)
-                : kept.Last(f => f.Seconds <= _dblBufferTimeSec + 1e-6);
+                ? kept.First(f => f.Seconds >= _dblBufferTimeSec - Frame.SecondsAllowance)
+                : kept.Last(f => f.Seconds <= _dblBufferTimeSec + Frame.SecondsAllowance);
             _ppMFFrame = frame.Resized(0, 0);
         }
 
         public void DelayExportBufferByTime(string _bsFilePath, string _bsPropsList, double _dblBufferTimeSec, double _dblDurationSec, out IMFAsyncOperation _ppAsyncOp)
         {
             CheckInBuffer(_dblBufferTimeSec);
-            Write(_bsFilePath, FileMode.Create, kept.Where(f => f.Seconds >= _dblBufferTimeSec - 1e-6 && f.Seconds < _dblBufferTimeSec + _dblDurationSec - 1e-6));
+            Write(_bsFilePath, FileMode.Create, kept.Where(f => f.Seconds >= _dblBufferTimeSec - Frame.SecondsAllowance && f.Seconds < _dblBufferTimeSec + _dblDurationSec - Frame.SecondsAllowance));
             _ppAsyncOp = new Export(_bsFilePath);
             exports.Add(_ppAsyncOp);
         }
@@ -96,7 +96,7 @@ namespace MPLATFORMLib.StandIn
 
         void CheckInBuffer(double seconds)
         {
-            if (kept.Count == 0 || seconds < kept[0].Seconds - 1e-6 || seconds > kept[kept.Count - 1].Seconds + 1e-6)
+            if (kept.Count == 0 || seconds < kept[0].Seconds - Frame.SecondsAllowance || seconds > kept[kept.Count - 1].Seconds + Frame.SecondsAllowance)
                 throw new ArgumentOutOfRangeException(nameof(seconds), seconds, "outside the delay buffer");
         }
 

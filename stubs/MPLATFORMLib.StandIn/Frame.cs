@@ -100,6 +100,8 @@ namespace MPLATFORMLib.StandIn
 
         internal double Seconds => time.rtStartTime / 1e7;
 
+        internal const double SecondsAllowance = 1e-6;
+
         internal Frame Resized(int width, int height)
         {
             int fromWidth = avProps.vidProps.nWidth, fromHeight = avProps.vidProps.nHeight;

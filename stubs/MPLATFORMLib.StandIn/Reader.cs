@@ -71,7 +71,7 @@ namespace MPLATFORMLib.StandIn
             }
         }
 
-        int NumberAt(double seconds) => (int)Math.Floor((seconds + 1e-6) * Rate);
+        int NumberAt(double seconds) => (int)Math.Floor((seconds + Frame.SecondsAllowance) * Rate);
 
         Frame Stored(int number)
         {
